@@ -24,7 +24,7 @@ namespace I_Code
         {
             try
             {
-                json_update = new WebClient().DownloadString("https://updates.example/I-CODE/master/update_available.json");
+                json_update = new WebClient().DownloadString(Environment.GetEnvironmentVariable("I_CODE_UPDATE_URL") ?? "https://updates.example/I-CODE/master/update_available.json");
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace I_Code
             {
                 // Success of this lookup is taken to mean the machine is online, and any exception
                 // is reported as no connection.
-                var ECHOIP = Dns.GetHostEntry("8.8.8.8");
+                var ECHOIP = Dns.GetHostEntry(Environment.GetEnvironmentVariable("I_CODE_CONNECTION_HOST") ?? "8.8.8.8");
                 return true;
             }
             catch
