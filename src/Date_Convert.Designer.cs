@@ -30,10 +30,15 @@ namespace I_Code
         }
         public bool Date_Exist(string date)
         {
+            return Date_Exist(date, shamsi) || Date_Exist(date, ghamari) || Date_Exist(date, new GregorianCalendar());
+        }
+        public bool Date_Exist(string date, Calendar calendar)
+        {
             try
             {
-                DateTime dt = DateTime.Parse(date);
-                return true;
+                int[] dt = Array.ConvertAll(date.Split('/'), int.Parse);
+                calendar.ToDateTime(dt[0], dt[1], dt[2], 0, 0, 0, 0);
+                return dt.Length == 3;
             }
             catch
             {
@@ -42,11 +47,16 @@ namespace I_Code
         }
         public void Time_Convert(string date , int a)
         {
-            DateTime dt = DateTime.Parse(date);
+            int[] ymd = Array.ConvertAll(date.Split('/'), int.Parse);
             Section = 20;
-            if (a == 1)
+            if (!Date_Exist(date, a == 1 ? shamsi : a == 2 ? (Calendar)ghamari : new GregorianCalendar()))
             {
-                DateTime mil = shamsi.ToDateTime(Convert.ToInt16(dt.Year), Convert.ToInt16(dt.Month), Convert.ToInt16(dt.Day), 0, 0, 0, 0);
+                Section = 0;
+                flowLayoutPanel1.Controls.Add(Component.add_message_in_left("This date is invalid try again"));
+            }
+            else if (a == 1)
+            {
+                DateTime mil = shamsi.ToDateTime(ymd[0], ymd[1], ymd[2], 0, 0, 0, 0);
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Your (SH) date of entry :" + date));
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Hijri calendar(AH) : " + ghamari.GetYear(mil) + "/" + ghamari.GetMonth(mil) + "/" + ghamari.GetDayOfMonth(mil)));
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Birth of Christ calendar(AD) : " + mil.Year + "/" + mil.Month + "/" + mil.Day));
@@ -54,7 +64,7 @@ namespace I_Code
             }
             else if (a == 2)
             {
-                DateTime hi = ghamari.ToDateTime(Convert.ToInt16(dt.Year), Convert.ToInt16(dt.Month), Convert.ToInt16(dt.Day), 0, 0, 0, 0);
+                DateTime hi = ghamari.ToDateTime(ymd[0], ymd[1], ymd[2], 0, 0, 0, 0);
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Your (AH) date of entry :" + date));
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Solar calendar(SH) : " + shamsi.GetYear(hi) + "/" + shamsi.GetMonth(hi) + "/" + shamsi.GetDayOfMonth(hi)));
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Birth of Christ calendar(AD) : " + hi.Year + "/" + hi.Month + "/" + hi.Day));
@@ -62,6 +72,7 @@ namespace I_Code
             }
             else if( a == 3)
             {
+                DateTime dt = new DateTime(ymd[0], ymd[1], ymd[2]);
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Your (AD) date of entry :" + date));
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Hijri calendar(AH) : " + ghamari.GetYear(dt)+"/"+ghamari.GetMonth(dt)+"/"+ghamari.GetDayOfMonth(dt)));
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Solar calendar(SH) : "+shamsi.GetYear(dt)+"/"+shamsi.GetMonth(dt)+"/"+shamsi.GetDayOfMonth(dt)));

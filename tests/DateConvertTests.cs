@@ -73,6 +73,7 @@ public class DateConvertTests : IDisposable
     [Theory]
     [InlineData("1399/10/5", "1", "Your (SH) date of entry :1399/10/5", "Hijri calendar(AH) : 1442/5/11", "Birth of Christ calendar(AD) : 2020/12/25")]
     [InlineData("1442/5/11", "2", "Your (AH) date of entry :1442/5/11", "Solar calendar(SH) : 1399/10/5", "Birth of Christ calendar(AD) : 2020/12/25")]
+    [InlineData("1399/2/31", "1", "Your (SH) date of entry :1399/2/31", "Hijri calendar(AH) : 1441/9/28", "Birth of Christ calendar(AD) : 2020/5/20")]
     [InlineData("2020/12/25", "3", "Your (AD) date of entry :2020/12/25", "Hijri calendar(AH) : 1442/5/11", "Solar calendar(SH) : 1399/10/5")]
     public void A_date_is_converted_from_the_chosen_calendar_to_the_other_two(string date, string choice, string entry, string first, string second)
     {
@@ -87,6 +88,12 @@ public class DateConvertTests : IDisposable
     {
         Enter("not a date");
         Assert.Equal(new[] { "not a date", "This date is invalid try again" }, Last(2));
+        Enter("1400/12/30");
+        Enter("1");
+        Assert.Equal(new[] { "1", "This date is invalid try again" }, Last(2));
+        Enter("1442/2/30");
+        Enter("2");
+        Assert.Equal(new[] { "2", "This date is invalid try again" }, Last(2));
         Enter("2020/12/25");
         Enter("4");
         Assert.Equal(new[] { "4", "Invalid input try again" }, Last(2));
