@@ -36,9 +36,9 @@ namespace I_Code
         {
             try
             {
-                int[] dt = Array.ConvertAll(date.Split('/'), int.Parse);
-                calendar.ToDateTime(dt[0], dt[1], dt[2], 0, 0, 0, 0);
-                return dt.Length == 3;
+                int[] ymd = Array.ConvertAll(date.Split('/'), int.Parse);
+                calendar.ToDateTime(ymd[0], ymd[1], ymd[2], 0, 0, 0, 0);
+                return ymd.Length == 3;
             }
             catch
             {
