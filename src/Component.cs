@@ -64,7 +64,7 @@ namespace I_Code
             {
                 // Success of this lookup is taken to mean the machine is online, and any exception
                 // is reported as no connection.
-                var ECHOIP = Dns.GetHostEntry(Environment.GetEnvironmentVariable("I_CODE_CONNECTION_HOST") ?? "8.8.8.8");
+                Dns.GetHostEntry(Environment.GetEnvironmentVariable("I_CODE_CONNECTION_HOST") ?? "8.8.8.8");
                 return true;
             }
             catch
@@ -75,18 +75,15 @@ namespace I_Code
         }
         public static Message_left add_message_in_left(string message)
         {
-            Message_left message_Left = new Message_left(message);
-            return message_Left;
+            return new Message_left(message);
         }
         public static Message_Right add_message_in_right(string message)
         {
-            Message_Right message_Right= new Message_Right(message);
-            return message_Right;
+            return new Message_Right(message);
         }
         public static None_Message add_space()
         {
-            None_Message none_Message = new None_Message();
-            return none_Message;
+            return new None_Message();
         }
     }
 }
