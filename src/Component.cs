@@ -14,10 +14,10 @@ namespace I_Code
             UTF8Encoding ue = new UTF8Encoding();
             byte[] ba = ue.GetBytes(arg);
             MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-            byte[] interarg = md5.ComputeHash(ba);
+            byte[] hash = md5.ComputeHash(ba);
             // BitConverter yields uppercase hex pairs joined by dashes, so 16 MD5 bytes become 47
             // characters: for example "9E 10 7D ..." is returned as "9e 10 7d ...".
-            return Regex.Replace(BitConverter.ToString(interarg), "-", " ").ToLower();
+            return Regex.Replace(BitConverter.ToString(hash), "-", " ").ToLower();
         }
         static string json_update = null; 
         private static void get_json()
