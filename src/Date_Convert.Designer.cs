@@ -22,8 +22,7 @@ namespace I_Code
 
         public void System_Time_Comvert()
         {
-            DateTime dt = new DateTime();
-            dt = DateTime.Now;
+            DateTime dt = DateTime.Now;
             flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Birth of Christ(AD): " + dt.Year + " / " + dt.Month + " / " + dt.Day));
             flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Solar calendar(SH) : " + shamsi.GetYear(dt) + " / " + shamsi.GetMonth(dt) + " / " + shamsi.GetDayOfMonth(dt)));
             flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Hijri calendar(AH) : " + ghamari.GetYear(dt) + " / " + ghamari.GetMonth(dt) + " / " + ghamari.GetDayOfMonth(dt)));
@@ -135,8 +134,7 @@ namespace I_Code
         private void bunifuImageButton2_Click(object sender, EventArgs e)
         {
             Helpform.t = "date_convertor";
-            Helpform a = new Helpform();
-            a.Show();
+            new Helpform().Show();
         }
 
         private void bunifuMaterialTextbox1_KeyDown(object sender, KeyEventArgs e)
