@@ -44,16 +44,16 @@ namespace I_Code
                 return false;
             }
         }
-        public void Time_Convert(string date , int a)
+        public void Time_Convert(string date , int date_type)
         {
             int[] ymd = Array.ConvertAll(date.Split('/'), int.Parse);
             Section = 20;
-            if (!Date_Exist(date, a == 1 ? shamsi : a == 2 ? (Calendar)ghamari : new GregorianCalendar()))
+            if (!Date_Exist(date, date_type == 1 ? shamsi : date_type == 2 ? (Calendar)ghamari : new GregorianCalendar()))
             {
                 Section = 0;
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("This date is invalid try again"));
             }
-            else if (a == 1)
+            else if (date_type == 1)
             {
                 DateTime mil = shamsi.ToDateTime(ymd[0], ymd[1], ymd[2], 0, 0, 0, 0);
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Your (SH) date of entry :" + date));
@@ -61,7 +61,7 @@ namespace I_Code
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Birth of Christ calendar(AD) : " + mil.Year + "/" + mil.Month + "/" + mil.Day));
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Press any key for back to menu..."));
             }
-            else if (a == 2)
+            else if (date_type == 2)
             {
                 DateTime hi = ghamari.ToDateTime(ymd[0], ymd[1], ymd[2], 0, 0, 0, 0);
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Your (AH) date of entry :" + date));
@@ -69,7 +69,7 @@ namespace I_Code
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Birth of Christ calendar(AD) : " + hi.Year + "/" + hi.Month + "/" + hi.Day));
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Press any key for back to menu..."));
             }
-            else if( a == 3)
+            else if( date_type == 3)
             {
                 DateTime dt = new DateTime(ymd[0], ymd[1], ymd[2]);
                 flowLayoutPanel1.Controls.Add(Component.add_message_in_left("Your (AD) date of entry :" + date));
